@@ -5,7 +5,6 @@ using System.Windows.Forms.Design;
 using System.IO;
 using System.Text;
 using VisualText;
-using DotNetAPIU;
 
 namespace VisualText 
 {
@@ -586,12 +585,12 @@ namespace VisualText
 
 	/// ***********************************************************************************
 	/// <summary>
-	/// Folder browser dialog built on the designer's folder browser
+	/// Folder browser dialog built on the Windows Forms folder browser
 	/// </summary>
 	/// ***********************************************************************************
 	public class OpenFolderDialog : FolderNameEditor 
 	{
-		FolderBrowser fb = new FolderBrowser();
+		FolderBrowserDialog fb = new FolderBrowserDialog();
 		string _Description = "Choose Folder";
 		string _ReturnPath = null;
 
@@ -614,14 +613,13 @@ namespace VisualText
 		public DialogResult ShowDialog()
 		{
 			fb.Description = _Description;
-			fb.Style = FolderBrowserStyles.ShowTextBox;				// show an edit box for the folder name
-			fb.StartLocation = FolderBrowserFolder.MyComputer;			// so user knows where to select ( this is optional )
+			fb.RootFolder = Environment.SpecialFolder.MyComputer;			// so user knows where to select ( this is optional )
 
 			DialogResult result  = fb.ShowDialog();
 
 			if(result == DialogResult.OK)
 			{
-				_ReturnPath = fb.DirectoryPath;
+				_ReturnPath = fb.SelectedPath;
 			}
 			else 
 				_ReturnPath = null;

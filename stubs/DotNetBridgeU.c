@@ -122,9 +122,10 @@ static char *readFile(const char *path)
         return NULL;
     fseek(file, 0, SEEK_END);
     long size = ftell(file);
-    char *text = malloc(size + 1);
+    char *text = malloc((size_t)size + 1);   /* a folder gives no size, and no text */
     rewind(file);
-    text[fread(text, 1, size, file)] = 0;
+    if (text)
+        text[fread(text, 1, size, file)] = 0;
     fclose(file);
     return text;
 }

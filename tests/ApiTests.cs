@@ -105,6 +105,25 @@ namespace VisualText.Tests
 			Assert.Equal("Error 'BAD_HANDLE' from 'NLP_MakeAnalyzer' API call.", e.Message);
 		}
 
+		class Bridge : ApiBridge
+		{
+			public static uint Generate(ulong rug) { bool result; return RUG_Generate(rug, false, false, out result); }
+		}
+
+		[Fact]
+		public void DisposeThroughIDisposableFreesTheNativeObject()
+		{
+			CG cg = run.MakeCG(dir, false, nlp);
+			RUG rug = new RUG(cg.FindConceptRoot(), nlp, dir, cg);
+			ulong handle = rug.ApiHandle;
+			((IDisposable)rug).Dispose();
+			Assert.Equal(102u, Bridge.Generate(handle));
+			// With the runtime gone, the native deletes of the graph and the analyzer fail, which shows they run.
+			((IDisposable)run).Dispose();
+			Assert.Equal("Failed to destroy CG proxy.", Assert.Throws<Exception>(() => ((IDisposable)cg).Dispose()).Message);
+			Assert.Equal("Failed to destroy NLP proxy.", Assert.Throws<Exception>(() => ((IDisposable)nlp).Dispose()).Message);
+		}
+
 		[Fact]
 		public void ConstructorWrapsTheBridgeError()
 		{

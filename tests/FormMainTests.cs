@@ -88,6 +88,7 @@ namespace VisualText.Tests
 			Assert.Equal(tokens, Get<TextBox>("txtStreamOut").Text);
 			Assert.Equal(count, Get<TextBox>("txtBufferOut").Text);
 			Assert.Equal(tokens.Replace("\r\n", "\n"), Get<TextBox>("txtFileOut").Text.Replace("\r\n", "\n"));
+			File.WriteAllText(Path.Combine(dir, "output", "output.txt"), "");	// the form has closed it
 		}
 
 		[Fact]

@@ -4,7 +4,7 @@ namespace VisualText
 {
     /// <summary>
     /// Base holder for a native handle; zero means no handle. Dispose only clears the field, so
-    /// native deletion is left to subclasses that hide Dispose with their own.
+    /// native deletion is left to subclasses that override Dispose.
     /// </summary>
     public class ApiProxy  : IDisposable
     {
@@ -20,7 +20,7 @@ namespace VisualText
             this.apiHandle = handle;
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             // Clearing to zero makes IsAllocated false, so a repeated subclass Dispose skips the
             // native delete.

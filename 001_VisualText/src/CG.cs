@@ -26,10 +26,10 @@ namespace VisualText
         }
 
         /// <summary>
-        /// Hides rather than overrides ApiProxy.Dispose, so calling it through an ApiProxy or
-        /// IDisposable reference clears the handle without deleting the native graph.
+        /// Overrides ApiProxy.Dispose, so calling it through an ApiProxy or IDisposable reference
+        /// deletes the native graph too.
         /// </summary>
-        public new void Dispose()
+        public override void Dispose()
         {
             try
             {

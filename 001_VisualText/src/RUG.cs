@@ -22,9 +22,10 @@ namespace VisualText
         }
 
         /// <summary>
-        /// Hides the base Dispose, so it only runs when called through a RUG reference.
+        /// Overrides the base Dispose, so it also runs when called through a base or IDisposable
+        /// reference.
         /// </summary>
-        public new void Dispose()
+        public override void Dispose()
         {
             try
             {

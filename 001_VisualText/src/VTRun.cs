@@ -21,9 +21,9 @@ namespace VisualText
         }
 
         /// <summary>
-        /// Hides the base Dispose; clears the handle even if the native delete fails.
+        /// Overrides the base Dispose; clears the handle even if the native delete fails.
         /// </summary>
-        public new void Dispose()
+        public override void Dispose()
         {
             try
             {

@@ -289,7 +289,7 @@ namespace VisualText
 				string strAppPath = txtAppFolder.Text;
 				// The app name is the last folder of the app path, e.g. "C:\apps\minanalyzer"
 				// gives "minanalyzer". A trailing backslash gives an empty name.
-				string strAppName = Path.GetFileNameWithoutExtension(txtAppFolder.Text);
+				string strAppName = Path.GetFileName(txtAppFolder.Text);
 				string strSeqFileName = txtSequenceFile.Text;
 
 				string strInputBuf = txtInputBuffer.Text;	// text to analyze
@@ -354,9 +354,8 @@ namespace VisualText
 					RUG.Init(cgram, cg);
 
 					// Generate rules
-					RUG rug = new RUG(cgram, nlp, strAppPath, cg);
-					rug.Generate(false, false);
-					rug.Dispose();
+					using (RUG rug = new RUG(cgram, nlp, strAppPath, cg))
+						rug.Generate(false, false);
 					
 					// ==================================================
 					// Run the analyzer with the following call
@@ -391,8 +390,8 @@ namespace VisualText
 						// A rooted output file name makes Path.Combine ignore the output folder.
 						// Any read failure, such as a missing file, is shown as a placeholder
 						// instead of failing the test.
-						StreamReader file = File.OpenText( Path.Combine(strOutPath,strOutFileName) );
-						txtFileOut.Text = file.ReadToEnd();
+						using (StreamReader file = File.OpenText( Path.Combine(strOutPath,strOutFileName) ))
+							txtFileOut.Text = file.ReadToEnd();
 					}
 					catch
 					{
@@ -548,7 +547,7 @@ namespace VisualText
 
 		private void btnBrowseSequence_Click(object sender, System.EventArgs e)
 		{
-			txtSequenceFile.Text = BrowseFileSave( txtSequenceFile.Text, "Sequence", "seq", true);
+			txtSequenceFile.Text = BrowseFileOpen( txtSequenceFile.Text, "Sequence", "seq", true);
 		}
 
 		private void btnBrowseApp_Click(object sender, System.EventArgs e)

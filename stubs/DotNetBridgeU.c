@@ -1,9 +1,9 @@
 /*
  * Stand-in for the native bridge DotNetBridgeU.dll and the analyzer engine behind it, neither of
- * which can be had here. It exports the 20 entry points that 001_VisualText/src/ApiBridge.cs
+ * which can be had here. It exports the 20 entry points that DotNetAPIU/src/ApiBridge.cs
  * declares, as Mono marshals them, keeps its objects in a handle table, holds a real concept
  * graph, and stands in for the analyzer with a plain tokenizer. Built to libDotNetBridgeU.so by
- * 001_VisualText/DotNetAPIU.csproj.
+ * DotNetAPIU/DotNetAPIU.csproj.
  */
 #include <ctype.h>
 #include <iconv.h>

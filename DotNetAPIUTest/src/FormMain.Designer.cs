@@ -25,7 +25,7 @@ namespace VisualText
 			this.btnBrowseInputFile = new System.Windows.Forms.Button();
 			this.label3 = new System.Windows.Forms.Label();
 			this.txtOutputFile = new System.Windows.Forms.TextBox();
-			this.bntBrowseOutputFile = new System.Windows.Forms.Button();
+			this.btnBrowseOutputFile = new System.Windows.Forms.Button();
 			this.label4 = new System.Windows.Forms.Label();
 			this.txtLogFile = new System.Windows.Forms.TextBox();
 			this.btnBrowseLog = new System.Windows.Forms.Button();
@@ -41,7 +41,7 @@ namespace VisualText
 			this.btnBrowseOutput = new System.Windows.Forms.Button();
 			this.label8 = new System.Windows.Forms.Label();
 			this.txtRBFspecFolder = new System.Windows.Forms.TextBox();
-			this.btnBrowseBRFspec = new System.Windows.Forms.Button();
+			this.btnBrowseRBFspec = new System.Windows.Forms.Button();
 			this.groupBox5 = new System.Windows.Forms.GroupBox();
 			this.radioFileInput = new System.Windows.Forms.RadioButton();
 			this.radioBufferInput = new System.Windows.Forms.RadioButton();
@@ -169,7 +169,7 @@ namespace VisualText
 			this.groupBox2.Controls.Add(this.btnBrowseInputFile);
 			this.groupBox2.Controls.Add(this.label3);
 			this.groupBox2.Controls.Add(this.txtOutputFile);
-			this.groupBox2.Controls.Add(this.bntBrowseOutputFile);
+			this.groupBox2.Controls.Add(this.btnBrowseOutputFile);
 			this.groupBox2.Controls.Add(this.label4);
 			this.groupBox2.Controls.Add(this.txtLogFile);
 			this.groupBox2.Controls.Add(this.btnBrowseLog);
@@ -218,14 +218,14 @@ namespace VisualText
 			this.txtOutputFile.Size = new System.Drawing.Size(440, 20);
 			this.txtOutputFile.TabIndex = 4;
 			// 
-			// bntBrowseOutputFile
+			// btnBrowseOutputFile
 			// 
-			this.bntBrowseOutputFile.Location = new System.Drawing.Point(550, 46);
-			this.bntBrowseOutputFile.Name = "bntBrowseOutputFile";
-			this.bntBrowseOutputFile.Size = new System.Drawing.Size(28, 22);
-			this.bntBrowseOutputFile.TabIndex = 5;
-			this.bntBrowseOutputFile.Text = "...";
-			this.bntBrowseOutputFile.Click += new System.EventHandler(this.bntBrowseOutputFile_Click);
+			this.btnBrowseOutputFile.Location = new System.Drawing.Point(550, 46);
+			this.btnBrowseOutputFile.Name = "btnBrowseOutputFile";
+			this.btnBrowseOutputFile.Size = new System.Drawing.Size(28, 22);
+			this.btnBrowseOutputFile.TabIndex = 5;
+			this.btnBrowseOutputFile.Text = "...";
+			this.btnBrowseOutputFile.Click += new System.EventHandler(this.btnBrowseOutputFile_Click);
 			// 
 			// label4
 			// 
@@ -264,7 +264,7 @@ namespace VisualText
 			this.groupBox3.Controls.Add(this.btnBrowseOutput);
 			this.groupBox3.Controls.Add(this.label8);
 			this.groupBox3.Controls.Add(this.txtRBFspecFolder);
-			this.groupBox3.Controls.Add(this.btnBrowseBRFspec);
+			this.groupBox3.Controls.Add(this.btnBrowseRBFspec);
 			this.groupBox3.Location = new System.Drawing.Point(166, 116);
 			this.groupBox3.Name = "groupBox3";
 			this.groupBox3.Size = new System.Drawing.Size(586, 135);
@@ -358,14 +358,14 @@ namespace VisualText
 			this.txtRBFspecFolder.Size = new System.Drawing.Size(440, 20);
 			this.txtRBFspecFolder.TabIndex = 10;
 			// 
-			// btnBrowseBRFspec
+			// btnBrowseRBFspec
 			// 
-			this.btnBrowseBRFspec.Location = new System.Drawing.Point(550, 100);
-			this.btnBrowseBRFspec.Name = "btnBrowseBRFspec";
-			this.btnBrowseBRFspec.Size = new System.Drawing.Size(28, 22);
-			this.btnBrowseBRFspec.TabIndex = 11;
-			this.btnBrowseBRFspec.Text = "...";
-			this.btnBrowseBRFspec.Click += new System.EventHandler(this.btnBrowseBRFspec_Click);
+			this.btnBrowseRBFspec.Location = new System.Drawing.Point(550, 100);
+			this.btnBrowseRBFspec.Name = "btnBrowseRBFspec";
+			this.btnBrowseRBFspec.Size = new System.Drawing.Size(28, 22);
+			this.btnBrowseRBFspec.TabIndex = 11;
+			this.btnBrowseRBFspec.Text = "...";
+			this.btnBrowseRBFspec.Click += new System.EventHandler(this.btnBrowseRBFspec_Click);
 			// 
 			// groupBox5
 			// 

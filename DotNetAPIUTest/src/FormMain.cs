@@ -49,7 +49,7 @@ namespace VisualText
 		private System.Windows.Forms.Button btnBrowseSequence;
 		private System.Windows.Forms.Button btnBrowseApp;
 		private System.Windows.Forms.Button btnBrowseOutput;
-		private System.Windows.Forms.Button btnBrowseBRFspec;
+		private System.Windows.Forms.Button btnBrowseRBFspec;
 		private System.Windows.Forms.GroupBox groupBox4;
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.Label label11;
@@ -60,7 +60,7 @@ namespace VisualText
 		private System.Windows.Forms.TextBox txtStandardOut;
 		private System.Windows.Forms.TextBox txtStandardErr;
 		private System.Windows.Forms.Button btnBrowseInputFile;
-		private System.Windows.Forms.Button bntBrowseOutputFile;
+		private System.Windows.Forms.Button btnBrowseOutputFile;
 		private System.Windows.Forms.TextBox txtStreamOut;
 		private System.Windows.Forms.GroupBox groupBox5;
 		private System.Windows.Forms.Label label12;
@@ -535,7 +535,7 @@ namespace VisualText
 			 txtInputFile.Text = BrowseFileOpen( txtInputFile.Text, "Text", "txt", false);
 		}
 
-		private void bntBrowseOutputFile_Click(object sender, System.EventArgs e)
+		private void btnBrowseOutputFile_Click(object sender, System.EventArgs e)
 		{
 			txtOutputFile.Text = BrowseFileSave( txtOutputFile.Text, "Text", "txt", false);
 		}
@@ -560,7 +560,7 @@ namespace VisualText
 			txtOutFolder.Text = BrowseFolder( txtOutFolder.Text );
 		}
 
-		private void btnBrowseBRFspec_Click(object sender, System.EventArgs e)
+		private void btnBrowseRBFspec_Click(object sender, System.EventArgs e)
 		{
 			txtRBFspecFolder.Text = BrowseFolder( txtRBFspecFolder.Text );
 		}

@@ -45,8 +45,7 @@ namespace VisualText
         /// </summary>
         public NLP MakeNLP(string appDir, string appName, bool develop, bool silent, bool compiled)
         {
-            NLP nlp = new NLP(this, appDir, appName, develop, silent, compiled);
-            return nlp;
+            return new NLP(this, appDir, appName, develop, silent, compiled);
         }
         
         public CG MakeCG(string appDir, bool compiled, NLP nlp)

@@ -299,7 +299,6 @@ namespace VisualText
 
 				string parserQuerySpec = "Test datum, a way to feed info to an analyzer.";
 
-				// 8192.
 				UInt64 buffsize = 1024 * 8;		// size of the analyzer output buffer
 
 				bool bBufferInput = radioBufferInput.Checked;

@@ -8,7 +8,7 @@ using Xunit;
 namespace VisualText.Tests
 {
 	/// <summary>
-	/// The library's jobs through its own proxies, on the bridge stand-in.
+	/// The library's calls through its own proxies, on the bridge stand-in.
 	/// </summary>
 	public class ApiTests : IDisposable
 	{
@@ -107,7 +107,7 @@ namespace VisualText.Tests
 
 		class Bridge : ApiBridge
 		{
-			public static uint Generate(ulong rug) { bool result; return RUG_Generate(rug, false, false, out result); }
+			public static void Generate(ulong rug) { bool result; CallApi("RUG_Generate", RUG_Generate(rug, false, false, out result)); }
 		}
 
 		[Fact]
@@ -117,7 +117,7 @@ namespace VisualText.Tests
 			RUG rug = new RUG(cg.FindConceptRoot(), nlp, dir, cg);
 			ulong handle = rug.ApiHandle;
 			((IDisposable)rug).Dispose();
-			Assert.Equal(102u, Bridge.Generate(handle));
+			Assert.Equal("Error 'BAD_HANDLE' from 'RUG_Generate' API call.", Assert.Throws<Exception>(() => Bridge.Generate(handle)).Message);
 			// With the runtime gone, the native deletes of the graph and the analyzer fail, which shows they run.
 			((IDisposable)run).Dispose();
 			Assert.Equal("Failed to destroy CG proxy.", Assert.Throws<Exception>(() => ((IDisposable)cg).Dispose()).Message);
